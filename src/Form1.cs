@@ -799,6 +799,42 @@ namespace k_config{
 		}
 
 		/// <summary>
+		/// 受信処理
+		/// </summary>
+		/// <param name="cmd">応答を受信したコマンド</param>
+		private void ReceivedFromTypeK(byte cmd) {
+
+			// 応答があったので接続中とする
+			this._kcsConnect = KConfigState.ACTIVE;
+
+			switch((TypeKCommand)cmd) {
+
+			case TypeKCommand.RD_SERIAL_NO:
+
+				// シリアルNo
+				this._mdinfoTypeK.SerialNo = this._commTypeK.GetCommUInt16(1);
+				break;
+
+			case TypeKCommand.RD_STOP:
+			case TypeKCommand.WR_STOP:
+
+				// チャネル、停止状態
+				this._mdinfoTypeK.SetStop(this._commTypeK.GetCommByte(1), this._commTypeK.GetCommByte(2));
+				break;
+
+			case TypeKCommand.RD_DUTY:
+			case TypeKCommand.WR_DUTY:
+
+				// チャネル、インデックス、Duty比
+				this._mdinfoTypeK.Chs[this._commTypeK.GetCommByte(1)][this._commTypeK.GetCommByte(2)] = this._commTypeK.GetCommSByte(3);
+				break;
+
+			default:
+				break;
+			}
+		}
+
+		/// <summary>
 		/// シリアルNoテキストボックスに対するバリデーションフィルター
 		/// </summary>
 		/// <param name="sender">送信元の参照</param>
