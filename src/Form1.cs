@@ -142,6 +142,8 @@ namespace k_config{
 			double time = 1.0;
 			for(int i = 0; i < this.gridOut.Rows.Count; i++) {
 				this.gridOut.Rows[i].HeaderCell.Value = String.Format("{0:F}", time);
+				// Monoは空のセルをNullValue("0")ではなく""と表示するので、値"0"を入れておく
+				this.gridOut.Rows[i].SetValues("0", "0", "0");
 				time += 0.01;
 			}
 
