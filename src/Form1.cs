@@ -271,7 +271,7 @@ namespace k_config{
                         this._cblistTx.Add(buff);
 					}
 				}
-				this._cmdState = 0x15;
+				this._cmdState = this._cblistTx.SelectedBuffers[3];
 				
 				this.SendToTypeK();
 				this.KConfigStateMachine(KConfigState.SEND);
