@@ -67,9 +67,11 @@ namespace k_config.Tests
             return WaitTransfer(30);
         }
 
-        // Pumps messages until the status leaves "通信開始" (a transfer ended) or the time runs out; returns the status.
+        // Checks that a transfer started, then pumps messages until the status leaves "通信開始" (the transfer
+        // ended) or the time runs out; returns the status.
         public string WaitTransfer(int seconds)
         {
+            Assert.Equal("通信開始", Status);
             Pump(() => Status != "通信開始", seconds);
             return Status;
         }
