@@ -31,6 +31,11 @@ namespace k_config.Tests
             return (T)typeof(Form1).GetField(field, Private).GetValue(Form);
         }
 
+        public void Set(string field, object value)
+        {
+            typeof(Form1).GetField(field, Private).SetValue(Form, value);
+        }
+
         public object Call(string method, params object[] args)
         {
             return typeof(Form1).GetMethod(method, Private).Invoke(Form, args);

@@ -83,7 +83,7 @@ namespace k_config.Tests
                     h.Combo(1).SelectedIndex = 1;
                     h.Edit(0, 0, "50");
                     h.Edit(100, 2, "-7");
-                    h.Form.GetType().GetField("_filePath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(h.Form, path);
+                    h.Set("_filePath", path);
                     h.Get<ToolStripMenuItem>("menuItemSaveFile").PerformClick();
                 }
 
