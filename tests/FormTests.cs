@@ -115,5 +115,41 @@ namespace k_config.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void VersionMenuShowsTheBuildsVersionUntilOk()
+        {
+            using (var h = new FormHarness())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                FormVersion dialog = null;
+                string shown = null;
+                int ticks = 0;
+                // The dialog is modal, so it is read and closed from a timer that ticks in its message loop.
+                timer.Tick += delegate
+                {
+                    dialog = Application.OpenForms.OfType<FormVersion>().FirstOrDefault();
+                    if (dialog == null) return;
+                    if (ticks++ > 0) { dialog.Close(); return; } // OK did not close it
+                    shown = dialog.Controls.Find("labelVersion", true)[0].Text;
+                    ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick();
+                };
+                timer.Start();
+                h.Get<ToolStripMenuItem>("menuItemVerInfo").PerformClick();
+                Assert.Equal("バージョン " + typeof(Form1).Assembly.GetName().Version, shown);
+                Assert.Equal(1, ticks);
+                Assert.False(dialog.Visible);
+            }
+        }
+
+        [Fact]
+        public void ExitMenuClosesTheWindow()
+        {
+            using (var h = new FormHarness())
+            {
+                h.Get<ToolStripMenuItem>("menuItemExit").PerformClick();
+                Assert.True(h.Form.IsDisposed);
+            }
+        }
     }
 }
