@@ -239,6 +239,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 
 				this.checkConnect.Checked = false;
 				this.KConfigStateMachine(KConfigState.DISABLE);
@@ -282,6 +283,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 			}
 		}
 
@@ -326,6 +328,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 			}
 		}
 
@@ -367,6 +370,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 			}
 		}
 
@@ -394,6 +398,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 			}
 		}
 
@@ -421,6 +426,7 @@ namespace k_config{
 			catch(Exception err) {
 				
 				System.Diagnostics.Debug.WriteLine(err.Message);
+				this._cblistTx.Clear();
 			}
 		}
 
