@@ -1066,7 +1066,7 @@ namespace k_config{
 						this.CellCheck(rowNum, 1);
 						this.CellCheck(rowNum, 2);
 					}
-					if(this.gridOut.Rows.Count <= rowNum) {
+					if(this.gridOut.Rows.Count <= rowNum + 1) {
 						
 						break;
 					}
