@@ -1035,44 +1035,49 @@ namespace k_config{
 		private bool LoadCsvMotorInfo(string path) {
 			
 			StreamReader sr = new StreamReader(path, Encoding.GetEncoding("shift-jis"));
-			string data = sr.ReadLine();
+			try {
+				string data = sr.ReadLine();
 
-			string[] csv = data.Split(new char[] {','});
-			if(csv[0].Equals("CH1") &&
-				csv[1].Equals("CH2") &&
-				csv[2].Equals("CH3")) {
+				string[] csv = data.Split(new char[] {','});
+				if(csv[0].Equals("CH1") &&
+					csv[1].Equals("CH2") &&
+					csv[2].Equals("CH3")) {
 				
-				csv = sr.ReadLine().Split(new char[] {','});
-				this._comboChs[0].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[0]);
-				this._comboChs[1].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[1]);
-				this._comboChs[2].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[2]);
+					csv = sr.ReadLine().Split(new char[] {','});
+					this._comboChs[0].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[0]);
+					this._comboChs[1].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[1]);
+					this._comboChs[2].SelectedIndex = this._mdinfoTypeK.GetStopIndex(csv[2]);
 
-				for(int rowNum = 0;; rowNum++) {
+					for(int rowNum = 0;; rowNum++) {
 					
-					if((data = sr.ReadLine()) == null) {
+						if((data = sr.ReadLine()) == null) {
 
-						break;
-					}
+							break;
+						}
 					
-					csv = data.Split(new char[] {','});
-					DataGridViewRow row = this.gridOut.Rows[rowNum];
-					if(row.Cells.Count <= csv.Length) {
+						csv = data.Split(new char[] {','});
+						DataGridViewRow row = this.gridOut.Rows[rowNum];
+						if(row.Cells.Count <= csv.Length) {
 
-						row.Cells[0].Value = csv[0];
-						row.Cells[1].Value = csv[1];
-						row.Cells[2].Value = csv[2];
+							row.Cells[0].Value = csv[0];
+							row.Cells[1].Value = csv[1];
+							row.Cells[2].Value = csv[2];
 						
-						this.CellCheck(rowNum, 0);
-						this.CellCheck(rowNum, 1);
-						this.CellCheck(rowNum, 2);
-					}
-					if(this.gridOut.Rows.Count <= rowNum + 1) {
+							this.CellCheck(rowNum, 0);
+							this.CellCheck(rowNum, 1);
+							this.CellCheck(rowNum, 2);
+						}
+						if(this.gridOut.Rows.Count <= rowNum + 1) {
 						
-						break;
+							break;
+						}
 					}
 				}
 			}
-			sr.Close();
+			finally {
+
+				sr.Close();
+			}
 
 			return true;
 		}
