@@ -221,9 +221,9 @@ namespace k_config{
 					this.serialPort1.Open();
 					this.serialPort1.RtsEnable = true;
 					this._cmdState = 0x00;
-                    byte[] buff = this._commTypeK.GetCommFormat((byte)0x00);
+                    byte[] buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.NULL);
                     this._cblistTx.Add(buff);
-                    buff = this._commTypeK.GetCommFormat((byte)0x12);
+                    buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                     this._cblistTx.Add(buff);
                     Thread.Sleep(200);
 					this.SendToTypeK();
@@ -255,20 +255,17 @@ namespace k_config{
 
 			try {
 
-				this._cmdState = 0x12;
+				this._cmdState = (byte)TypeKCommand.RD_SERIAL_NO;
 
                 byte[] buff;
-                buff = this._commTypeK.GetCommFormat((byte)0x12);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                 this._cblistTx.Add(buff);
 				for(byte ch = 0x00; ch < this._mdinfoTypeK.Chs.Count; ch++) {
 					
-					byte index;
-                    index = 0x15;
-                    buff = this._commTypeK.GetCommFormat((byte)index, ch);
+                    buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_STOP, ch);
                     this._cblistTx.Add(buff);
-					index = 0x16;
 					for(byte t = 0x00; t < this._mdinfoTypeK.Chs[ch].Duty.Length; t++) {
-                        buff = this._commTypeK.GetCommFormat(index, ch, t);
+                        buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_DUTY, ch, t);
                         this._cblistTx.Add(buff);
 					}
 				}
@@ -296,15 +293,15 @@ namespace k_config{
 			
 			try {
 
-				this._cmdState = 0x12;
+				this._cmdState = (byte)TypeKCommand.RD_SERIAL_NO;
                 byte[] buff;
-                buff = this._commTypeK.GetCommFormat((byte)0x12);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                 this._cblistTx.Add(buff);
 				for(int ch = 0; ch < this.gridOut.ColumnCount; ch++) {
 					
 					if(this._comboChs[ch].BackColor == this._colorChange) {
 						byte code = this._mdinfoTypeK.Stops[this._comboChs[ch].SelectedIndex].Code;
-                        buff = this._commTypeK.GetCommFormat((byte)0x25, (byte)ch, code);
+                        buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.WR_STOP, (byte)ch, code);
                         this._cblistTx.Add(buff);
 					}
 					for(int i = 0; i < this.gridOut.RowCount; i++) {
@@ -312,9 +309,8 @@ namespace k_config{
 						DataGridViewCell cell = this.gridOut.Rows[i].Cells[ch];
 						if(cell.Style.BackColor == this._colorChange) {
 
-							byte index = 0x26;
 							sbyte duty = sbyte.Parse(cell.FormattedValue.ToString());
-                            buff = this._commTypeK.GetCommFormat(index, (byte)ch, (byte)i, (byte)duty);
+                            buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.WR_DUTY, (byte)ch, (byte)i, (byte)duty);
                             this._cblistTx.Add(buff);
 						}
 					}
@@ -341,23 +337,21 @@ namespace k_config{
 			
 			try {
 
-				this._cmdState = 0x12;
+				this._cmdState = (byte)TypeKCommand.RD_SERIAL_NO;
                 byte[] buff;
-                buff = this._commTypeK.GetCommFormat((byte)0x12);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                 this._cblistTx.Add(buff);
 				for(byte ch = 0x00; ch < this.gridOut.ColumnCount; ch++) {
 					
-					byte index = 0x25;
 					byte code = this._mdinfoTypeK.Stops[this._comboChs[ch].SelectedIndex].Code;
 					
-                    buff = this._commTypeK.GetCommFormat(index, ch, code);
+                    buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.WR_STOP, ch, code);
                     this._cblistTx.Add(buff);
 					
-					index = 0x26;
 					for(byte i = 0x00; i < this.gridOut.RowCount; i++) {
 
 						sbyte duty = sbyte.Parse((string)this.gridOut.Rows[i].Cells[ch].FormattedValue.ToString());
-                        buff = this._commTypeK.GetCommFormat(index, ch, i, (byte)duty);
+                        buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.WR_DUTY, ch, i, (byte)duty);
                         this._cblistTx.Add(buff);
 					}
 				}
@@ -384,11 +378,9 @@ namespace k_config{
 			try {
 
                 byte[] buff;
-				byte index;
-                buff = this._commTypeK.GetCommFormat((byte)0x12);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                 this._cblistTx.Add(buff);
-				index = 0x03;
-                buff = this._commTypeK.GetCommFormat(index);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.ROM_SAVE);
                 this._cblistTx.Add(buff);
 				this._cmdState = this._cblistTx.SelectedBuffers[3];
 				
@@ -412,11 +404,9 @@ namespace k_config{
 			try {
 
                 byte[] buff;
-				byte index;
-                buff = this._commTypeK.GetCommFormat((byte)0x12);
+                buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.RD_SERIAL_NO);
                 this._cblistTx.Add(buff);
-				index = 0x04;
-				buff = this._commTypeK.GetCommFormat(index);
+				buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.ROM_LOAD);
                 this._cblistTx.Add(buff);
 				this._cmdState = this._cblistTx.SelectedBuffers[3];
 				
