@@ -94,7 +94,7 @@ namespace k_config{
 			this._mdinfoTypeK = new MotorDriverInfo();
 			
 			// Type-K通信クラスのインスタンス
-			this._commTypeK = new CommCtrl(0x10);
+			this._commTypeK = new CommCtrl((byte)MDInfoParam.COMM_SIZE);
 			
 			// 送信コマンドを積むオブジェクトのインスタンス
 			this._cblistTx = new CommBuffList();
@@ -102,32 +102,32 @@ namespace k_config{
 			// 通信用パラメータの初期化
 			this._commTypeK.StateMachine((byte)0x00);
 			this._commTypeK.Endian = EndianParam.LITTLE;
-			this._commTypeK.Head = 0x02;
-			this._commTypeK.Tail = 0x03;
-			this._commTypeK.SelfID = 0x00;
-			this._commTypeK.OtherID = 0x4b;
+			this._commTypeK.Head = (byte)MDInfoParam.COMM_STX;
+			this._commTypeK.Tail = (byte)MDInfoParam.COMM_ETX;
+			this._commTypeK.SelfID = (byte)MDInfoParam.PC_ID;
+			this._commTypeK.OtherID = (byte)MDInfoParam.TYPE_K_ID;
 
 			// モータードライバーTypeK設定
-			this._mdinfoTypeK.ProductID = 0x4b;		// 製品ID
-			this._mdinfoTypeK.CtrlMode = 0x03;		// 制御モード
+			this._mdinfoTypeK.ProductID = (byte)MDInfoParam.TYPE_K_ID;		// 製品ID
+			this._mdinfoTypeK.CtrlMode = (byte)MDInfoParam.CTRL_NOMAL;		// 制御モード
 
 			// モータードライバーのパラメータ設定
 			//-----------------------------------
 
 			// 停止状態１(ブレーキ)
-			this._mdinfoTypeK.Add(new MotorStop(0x02, "ブレーキ"));
+			this._mdinfoTypeK.Add(new MotorStop((byte)MDInfoParam.STOP_BRAKE, "ブレーキ"));
 			// 停止状態２(フリー)
-			this._mdinfoTypeK.Add(new MotorStop(0x03, "フリー"));
+			this._mdinfoTypeK.Add(new MotorStop((byte)MDInfoParam.STOP_FREE, "フリー"));
 
 			// モータードライバのチャネルのパラメータ設定
-			for(int ch = 0; ch < 3; ch++) {
+			for(int ch = 0; ch < (int)MDInfoParam.MOTOR_CH_MAX; ch++) {
 
 				// モーターチャネル初期化(通常再生設定用のDuty比配列の初期化)
-				this._mdinfoTypeK.Add(new MotorCh((byte)ch, 101));
+				this._mdinfoTypeK.Add(new MotorCh((byte)ch, (UInt16)MDInfoParam.DUTY_NUM_MAX));
 				// Duty比の最大値
-				this._mdinfoTypeK.Chs[ch].DutyMax = 100;
+				this._mdinfoTypeK.Chs[ch].DutyMax = (sbyte)MDInfoParam.DUTY_MAX;
 				// Duty比の最小値
-				this._mdinfoTypeK.Chs[ch].DutyMin = -100;
+				this._mdinfoTypeK.Chs[ch].DutyMin = (sbyte)MDInfoParam.DUTY_MIN;
 
 				MotorStop motorStop;
 				
@@ -137,7 +137,7 @@ namespace k_config{
 			}
 
 			// グリッドの初期化
-			this.gridOut.Rows.Add(101);
+			this.gridOut.Rows.Add((int)MDInfoParam.DUTY_NUM_MAX);
 			this.gridOut.TopLeftHeaderCell.Value = "ms＼ch";
 			double time = 1.0;
 			for(int i = 0; i < this.gridOut.Rows.Count; i++) {
@@ -177,7 +177,7 @@ namespace k_config{
 			}
 
 			// 出力設定コンボボックス配列の初期化
-			this._comboChs = new ComboBox[3] {this.comboCh1, this.comboCh2, this.comboCh3};
+			this._comboChs = new ComboBox[(int)MDInfoParam.MOTOR_CH_MAX] {this.comboCh1, this.comboCh2, this.comboCh3};
 			for(int ch = 0; ch < this._comboChs.Length; ch++) {
 				for(int i = 0; i < this._mdinfoTypeK.Stops.Count; i++) {
 					this._comboChs[ch].Items.Add(this._mdinfoTypeK.Stops[i].Text);

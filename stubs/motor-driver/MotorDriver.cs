@@ -13,18 +13,19 @@ namespace k_config
         static void Main(string[] args)
         {
             ushort serialNo = ushort.Parse(args[0]);
-            byte[] stops = { 0x02, 0x02, 0x02 };
-            sbyte[,] duty = new sbyte[3, 101];
+            byte[] stops = new byte[(int)MDInfoParam.MOTOR_CH_MAX];
+            for (int ch = 0; ch < stops.Length; ch++) stops[ch] = (byte)MDInfoParam.STOP_BRAKE;
+            sbyte[,] duty = new sbyte[(int)MDInfoParam.MOTOR_CH_MAX, (int)MDInfoParam.DUTY_NUM_MAX];
             byte[] flashStops = (byte[])stops.Clone();
             sbyte[,] flashDuty = (sbyte[,])duty.Clone();
 
-            CommCtrl comm = new CommCtrl(0x10);
+            CommCtrl comm = new CommCtrl((byte)MDInfoParam.COMM_SIZE);
             comm.StateMachine(0x00);
             comm.Endian = EndianParam.LITTLE;
-            comm.Head = 0x02;
-            comm.Tail = 0x03;
-            comm.SelfID = 0x4B;
-            comm.OtherID = 0x00;
+            comm.Head = (byte)MDInfoParam.COMM_STX;
+            comm.Tail = (byte)MDInfoParam.COMM_ETX;
+            comm.SelfID = (byte)MDInfoParam.TYPE_K_ID;
+            comm.OtherID = (byte)MDInfoParam.PC_ID;
 
             Stream input = Console.OpenStandardInput();
             Stream output = Console.OpenStandardOutput();
