@@ -100,7 +100,7 @@ namespace k_config{
 			this._cblistTx = new CommBuffList();
 
 			// 通信用パラメータの初期化
-			this._commTypeK.StateMachine((byte)0x00);
+			this._commTypeK.StateMachine(0x00);
 			this._commTypeK.Endian = EndianParam.LITTLE;
 			this._commTypeK.Head = (byte)MDInfoParam.COMM_STX;
 			this._commTypeK.Tail = (byte)MDInfoParam.COMM_ETX;
@@ -129,11 +129,8 @@ namespace k_config{
 				// Duty比の最小値
 				this._mdinfoTypeK.Chs[ch].DutyMin = (sbyte)MDInfoParam.DUTY_MIN;
 
-				MotorStop motorStop;
-				
 				// 停止状態を"ブレーキ"に設定
-				motorStop = this._mdinfoTypeK.Stops[0];
-				this._mdinfoTypeK.Chs[ch].SetStop(motorStop);
+				this._mdinfoTypeK.Chs[ch].SetStop(this._mdinfoTypeK.Stops[0]);
 			}
 
 			// グリッドの初期化
@@ -210,11 +207,10 @@ namespace k_config{
 		private void checkConnect_Click(object sender, EventArgs e)
 		{
 
-			bool flag = true;
             _kcsConnect = KConfigState.DISABLE;
 			try {
 
-				if(this.checkConnect.Checked == flag) {
+				if(this.checkConnect.Checked == true) {
 
 					// シリアルポートの初期化
 					this.serialPort1.PortName = this.comboPortName.Text;
@@ -350,7 +346,7 @@ namespace k_config{
 					
 					for(byte i = 0x00; i < this.gridOut.RowCount; i++) {
 
-						sbyte duty = sbyte.Parse((string)this.gridOut.Rows[i].Cells[ch].FormattedValue.ToString());
+						sbyte duty = sbyte.Parse(this.gridOut.Rows[i].Cells[ch].FormattedValue.ToString());
                         buff = this._commTypeK.GetCommFormat((byte)TypeKCommand.WR_DUTY, ch, i, (byte)duty);
                         this._cblistTx.Add(buff);
 					}
@@ -615,7 +611,7 @@ namespace k_config{
 				}
 
 				// プログレスバー反映
-				worker.ReportProgress((int)((((double)(float)this._cblistTx.SelectedIndex) / ((double)(float)n)) * 100.0), i);
+				worker.ReportProgress((int)(((double)this._cblistTx.SelectedIndex / n) * 100.0), i);
 				i++;
 
 				// カウンタプロテクト
@@ -1122,18 +1118,14 @@ namespace k_config{
 				
 			case KConfigState.UPLOAD:
 				
-				bool f;
-
-				f = ushort.Parse(this.textSerialNo.Text) == this._mdinfoTypeK.SerialNo;
-				if(f == true) {
+				if(ushort.Parse(this.textSerialNo.Text) == this._mdinfoTypeK.SerialNo) {
 					
 					this.textSerialNo.BackColor = this._colorDefault;
 				}
 
 				for(int ch = 0; ch < this._mdinfoTypeK.Chs.Count; ch++) {
 					
-					f = this._comboChs[ch].SelectedIndex == this._mdinfoTypeK.GetStopIndex(ch);
-					if(f == true) {
+					if(this._comboChs[ch].SelectedIndex == this._mdinfoTypeK.GetStopIndex(ch)) {
 						
 						this._comboChs[ch].BackColor = this._colorDefault;
 					}
@@ -1142,8 +1134,7 @@ namespace k_config{
 						
 						int data = sbyte.Parse(this.gridOut.Rows[t].Cells[ch].FormattedValue.ToString());
 						
-						f = data == this._mdinfoTypeK.Chs[ch][(ushort)t];
-						if(f == true) {
+						if(data == this._mdinfoTypeK.Chs[ch][(ushort)t]) {
 							
 							this.gridOut.Rows[t].Cells[ch].Style.BackColor = this._colorDefault;
 						}

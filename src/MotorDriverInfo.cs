@@ -157,7 +157,7 @@ namespace k_config
 
             // A value is in range when dmin <= value <= dmax, both ends included. If dmin is
             // greater than dmax, no value can be set.
-            return ((value <= dmax) && (value >= dmin)) ? true : false;
+            return (value <= dmax) && (value >= dmin);
         }
     }
 
