@@ -228,12 +228,12 @@ namespace k_config
 
         /*
          * 機能 : 停止条件を追加するメソッド
-         * 引数 : MotorStop ch	停止条件
+         * 引数 : MotorStop stop	停止条件
          * 戻り値 : なし
          */
-        public void Add(MotorStop ch)
+        public void Add(MotorStop stop)
         {
-            stops.Add(ch);
+            stops.Add(stop);
         }
 
         /*
@@ -284,14 +284,14 @@ namespace k_config
 
         /*
          * 機能 : 停止条件を削除するメソッド
-         * 引数 : MotorStop ch	停止条件
+         * 引数 : MotorStop stop	停止条件
          * 戻り値 : なし
          */
-        public void Remove(MotorStop ch)
+        public void Remove(MotorStop stop)
         {
             // Like the channel removal, this matches by reference and removes only the first
             // occurrence.
-            stops.Remove(ch);
+            stops.Remove(stop);
         }
 
         /*
