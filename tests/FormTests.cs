@@ -9,7 +9,7 @@ using Xunit;
 
 namespace k_config.Tests
 {
-    // The jobs that need no driver.
+    // What the window does without a driver.
     public class FormTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace k_config.Tests
 {
-    // The rules the serial jobs rest on: framing and parsing, the send queue and the driver model.
+    // The rules the serial transfers rest on: framing and parsing, the send queue and the driver model.
     public class CommCtrlTests
     {
         // Set up as Form1 sets up its CommCtrl.

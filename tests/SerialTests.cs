@@ -5,7 +5,7 @@ using Xunit;
 
 namespace k_config.Tests
 {
-    // The serial jobs, against the motor driver stand-in behind a pseudo-terminal.
+    // The serial transfers, against the motor driver stand-in behind a pseudo-terminal.
     public class SerialTests
     {
         static readonly string[] DriverButtons = { "buttonRead", "buttonWrite", "buttonAllWrite", "buttonSave", "buttonLoad" };
@@ -13,7 +13,7 @@ namespace k_config.Tests
         const string Ok = "正常に通信しました。";
 
         [Fact]
-        public void ConnectEnablesTheJobsAndDisconnectClosesThePort()
+        public void ConnectEnablesTheDriverButtonsAndDisconnectClosesThePort()
         {
             using (var driver = new StandIn(1234))
             using (var h = new FormHarness())
